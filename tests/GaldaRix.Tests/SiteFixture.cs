@@ -1,0 +1,67 @@
+using System.Net.Http.Json;
+using System.Text.Json;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Xunit;
+
+namespace GaldaRix.Tests
+{
+    /// <summary>
+    /// Starts the backend stand-in on the address the site's settings name, and the site over it.
+    /// </summary>
+    public class SiteFixture : IAsyncLifetime
+    {
+        private WebApplication _standIn;
+
+        public WebApplicationFactory<Program> Site { get; } = new WebApplicationFactory<Program>();
+
+        public async Task InitializeAsync()
+        {
+            var settings = JsonDocument.Parse(File.ReadAllText("appsettings.json")).RootElement;
+            var url = new Uri(settings.GetProperty("ApiSettings").GetProperty("UrlLogin").GetString());
+            _standIn = GalletixApi.StandIn.Build(new[] { "--urls", url.GetLeftPart(UriPartial.Authority) });
+            await _standIn.StartAsync();
+        }
+
+        public async Task DisposeAsync()
+        {
+            Site.Dispose();
+            await _standIn.StopAsync();
+        }
+    }
+
+    [CollectionDefinition("site")]
+    public class SiteCollection : ICollectionFixture<SiteFixture>
+    {
+    }
+
+    [Collection("site")]
+    public abstract class SiteTest
+    {
+        protected readonly SiteFixture Fixture;
+        protected readonly HttpClient Client;
+
+        protected SiteTest(SiteFixture fixture)
+        {
+            Fixture = fixture;
+            Client = fixture.Site.CreateClient();
+        }
+
+        /// <summary>
+        /// Posts the body as JSON and answers the data of the JsonResultModel, after checking
+        /// isSuccess.
+        /// </summary>
+        protected async Task<JsonElement> Post(string path, object body = null)
+        {
+            var result = await PostResult(path, body);
+            Assert.True(result.GetProperty("isSuccess").GetBoolean(), path);
+            return result.GetProperty("data");
+        }
+
+        protected async Task<JsonElement> PostResult(string path, object body = null)
+        {
+            var response = await Client.PostAsJsonAsync(path, body ?? new { });
+            return JsonDocument.Parse(await response.Content.ReadAsStringAsync()).RootElement;
+        }
+    }
+}
