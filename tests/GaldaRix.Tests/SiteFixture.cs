@@ -40,6 +40,7 @@ namespace GaldaRix.Tests
     {
         protected readonly SiteFixture Fixture;
         protected readonly HttpClient Client;
+        private bool _signedIn;
 
         protected SiteTest(SiteFixture fixture)
         {
@@ -47,12 +48,19 @@ namespace GaldaRix.Tests
             Client = fixture.Site.CreateClient();
         }
 
+        protected async Task<JsonElement> SignIn(string password = "Galletix2026")
+        {
+            _signedIn = true;
+            return await PostResult("/Login/Login", new { UserName = "admin", Password = password });
+        }
+
         /// <summary>
-        /// Posts the body as JSON and answers the data of the JsonResultModel, after checking
-        /// isSuccess.
+        /// Signs in once, posts the body as JSON and answers the data of the JsonResultModel,
+        /// after checking isSuccess.
         /// </summary>
         protected async Task<JsonElement> Post(string path, object body = null)
         {
+            if (!_signedIn) await SignIn();
             var result = await PostResult(path, body);
             Assert.True(result.GetProperty("isSuccess").GetBoolean(), path);
             return result.GetProperty("data");

@@ -3,6 +3,8 @@ using Microsoft.AspNetCore.Authentication.Cookies;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Galletix.Entities;
+using Norvivia.Models;
+using System.Diagnostics;
 
 namespace GaldaRix.Controllers
 {
@@ -28,6 +30,13 @@ namespace GaldaRix.Controllers
                 actionResult.IsSuccess = false;
             }
             return Json(actionResult);
+        }
+
+        [AllowAnonymous]
+        [ResponseCache(Duration = 0, Location = ResponseCacheLocation.None, NoStore = true)]
+        public IActionResult Error()
+        {
+            return View(new ErrorViewModel { RequestId = Activity.Current?.Id ?? HttpContext.TraceIdentifier });
         }
     }
 }

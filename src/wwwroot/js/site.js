@@ -1,0 +1,142 @@
+// Creates the nested namespace objects of a dotted name, keeping those that exist.
+function ns(namespace) {
+    var parent = window;
+    $.each(namespace.split('.'), function (i, part) {
+        parent[part] = parent[part] || {};
+        parent = parent[part];
+    });
+    return parent;
+}
+
+ns('Galletix.Site');
+
+// Posts data as JSON and hands the data of a successful answer to done; a failure is told.
+Galletix.Site.post = function (url, data, done) {
+    return $.ajax({ url: url, type: 'POST', contentType: 'application/json', data: JSON.stringify(data || {}) })
+        .done(function (result) {
+            if (result.isSuccess) {
+                done(result.data);
+            } else {
+                alert('No se pudo completar la operación.');
+            }
+        })
+        .fail(function () { alert('No se pudo conectar con el servidor.'); });
+};
+
+// Posts a form (with its file) as multipart, as the controllers that upload read it.
+Galletix.Site.postForm = function (url, form, done) {
+    return $.ajax({ url: url, type: 'POST', data: new FormData(form), processData: false, contentType: false })
+        .done(function (result) {
+            if (result.isSuccess && result.data) {
+                done(result.data);
+            } else {
+                alert('No se pudo guardar.');
+            }
+        })
+        .fail(function () { alert('No se pudo conectar con el servidor.'); });
+};
+
+Galletix.Site.text = function (value) {
+    return $('<div>').text(value === null || value === undefined ? '' : value).html();
+};
+
+// The cells of a row: one td for each named field of the item.
+Galletix.Site.cells = function (item, fields) {
+    return $.map(fields, function (field) {
+        return '<td style="text-align: center;">' + Galletix.Site.text(item[field]) + '</td>';
+    }).join('');
+};
+
+Galletix.Site.link = function (fileName) {
+    return fileName ? '<a href="' + Galletix.Site.FilesUrl + encodeURIComponent(fileName) + '" target="_blank">' + Galletix.Site.text(fileName) + '</a>' : '';
+};
+
+Galletix.Site.buttons = function (id) {
+    return '<td><button type="button" class="btn btn-primary btn-sm me-1 btn-edit" data-id="' + id + '">Editar</button>'
+        + '<button type="button" class="btn btn-danger btn-sm btn-delete" data-id="' + id + '">Eliminar</button></td>';
+};
+
+// Fills the pager list with previous, the page numbers and next; a click loads that page.
+Galletix.Site.pager = function (list, page, totalPages, load) {
+    var items = ['<li class="page-item"><a class="page-link" href="#" data-page="' + Math.max(1, page - 1) + '">&lsaquo;</a></li>'];
+    for (var i = 1; i <= totalPages; i++) {
+        items.push('<li class="page-item' + (i === page ? ' active' : '') + '"><a class="page-link" href="#" data-page="' + i + '">' + i + '</a></li>');
+    }
+    items.push('<li class="page-item"><a class="page-link" href="#" data-page="' + Math.max(1, Math.min(totalPages, page + 1)) + '">&rsaquo;</a></li>');
+    $(list).html(items.join('')).find('a').off('click').on('click', function (event) {
+        event.preventDefault();
+        load(Number($(this).data('page')));
+    });
+};
+
+// A table filled page by page from a list action: the filter, the order of the clicked column
+// (its value-hidden number) and the page go with each request.
+Galletix.Site.Grid = function (options) {
+    var self = this;
+    self.page = 1;
+    self.orderColumn = 0;
+    self.orderDirection = 'asc';
+
+    self.request = function () {
+        return $.extend(options.filter ? options.filter() : {},
+            { Page: self.page, PageSize: options.pageSize || 5, OrderColumn: self.orderColumn, OrderDirection: self.orderDirection });
+    };
+
+    self.load = function (page) {
+        self.page = page || self.page;
+        Galletix.Site.post(options.url, self.request(), function (data) {
+            $(options.tbody).html($.map(data.items, options.row).join(''));
+            Galletix.Site.pager(options.pager, self.page, data.totalPages, self.load);
+        });
+    };
+
+    $(options.header).on('click', function () {
+        var column = Number($(this).attr('value-hidden'));
+        self.orderDirection = self.orderColumn === column && self.orderDirection === 'asc' ? 'desc' : 'asc';
+        self.orderColumn = column;
+        self.load(1);
+    });
+};
+
+Galletix.Site.fillSelect = function (select, items, valueField, textField, emptyText) {
+    var options = emptyText === undefined ? [] : ['<option value="">' + Galletix.Site.text(emptyText) + '</option>'];
+    $.each(items, function (i, item) {
+        options.push('<option value="' + Galletix.Site.text(item[valueField]) + '">' + Galletix.Site.text(item[textField]) + '</option>');
+    });
+    $(select).html(options.join(''));
+};
+
+// Reads the fields of a map { elementId: RequestField } into a request; an empty input is null
+// and a checkbox is true or false.
+Galletix.Site.read = function (map) {
+    var request = {};
+    $.each(map, function (id, field) {
+        var input = $('#' + id);
+        request[field] = input.is(':checkbox') ? input.is(':checked') : (input.val() === '' ? null : input.val());
+    });
+    return request;
+};
+
+// Writes the item's fields into the inputs of the same map; the page's data is camelCase.
+Galletix.Site.fill = function (map, item) {
+    $.each(map, function (id, field) {
+        var value = item[field.charAt(0).toLowerCase() + field.slice(1)];
+        var input = $('#' + id);
+        if (input.is(':checkbox')) {
+            input.prop('checked', !!value);
+        } else {
+            input.val(value === null || value === undefined ? '' : String(value));
+        }
+    });
+};
+
+// Downloads a report answered as base64 CSV.
+Galletix.Site.download = function (base64, fileName) {
+    var bytes = Uint8Array.from(atob(base64), function (c) { return c.charCodeAt(0); });
+    var link = document.createElement('a');
+    link.href = URL.createObjectURL(new Blob([bytes], { type: 'text/csv' }));
+    link.download = fileName;
+    document.body.appendChild(link);
+    link.click();
+    link.remove();
+};
