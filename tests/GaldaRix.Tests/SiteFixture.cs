@@ -66,6 +66,20 @@ namespace GaldaRix.Tests
             return result.GetProperty("data");
         }
 
+        /// <summary>
+        /// The fields of each item of a list, or of a page's items.
+        /// </summary>
+        protected static string[] Values(JsonElement list, string field)
+        {
+            if (list.ValueKind == JsonValueKind.Object) list = list.GetProperty("items");
+            return list.EnumerateArray().Select(item => item.GetProperty(field).ToString()).ToArray();
+        }
+
+        protected static string[] CsvLines(JsonElement report)
+        {
+            return System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(report.GetString())).Split('\n', StringSplitOptions.RemoveEmptyEntries);
+        }
+
         protected async Task<JsonElement> PostResult(string path, object body = null)
         {
             var response = await Client.PostAsJsonAsync(path, body ?? new { });
