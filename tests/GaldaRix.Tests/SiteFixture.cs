@@ -67,6 +67,38 @@ namespace GaldaRix.Tests
         }
 
         /// <summary>
+        /// Posts the fields as a multipart form, with a small file named "file" when one is named.
+        /// </summary>
+        protected async Task<JsonElement> PostForm(string path, object fields, string fileName = null)
+        {
+            if (!_signedIn) await SignIn();
+            var form = new MultipartFormDataContent();
+            foreach (var field in fields.GetType().GetProperties())
+            {
+                form.Add(new StringContent(field.GetValue(fields)?.ToString() ?? ""), field.Name);
+            }
+            if (fileName != null)
+            {
+                var file = new ByteArrayContent(System.Text.Encoding.UTF8.GetBytes("content of " + fileName));
+                file.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/octet-stream");
+                form.Add(file, "file", fileName);
+            }
+            var response = await Client.PostAsync(path, form);
+            var result = JsonDocument.Parse(await response.Content.ReadAsStringAsync()).RootElement;
+            Assert.True(result.GetProperty("isSuccess").GetBoolean(), path);
+            return result.GetProperty("data");
+        }
+
+        /// <summary>
+        /// Asks the stand-in for a file it stored, at the address the site's settings name.
+        /// </summary>
+        protected async Task<HttpResponseMessage> StoredFile(string name)
+        {
+            var settings = (Microsoft.Extensions.Configuration.IConfiguration)Fixture.Site.Services.GetService(typeof(Microsoft.Extensions.Configuration.IConfiguration));
+            return await new HttpClient().GetAsync(settings["ApiSettings:UrlFiles"] + name);
+        }
+
+        /// <summary>
         /// The fields of each item of a list, or of a page's items.
         /// </summary>
         protected static string[] Values(JsonElement list, string field)
