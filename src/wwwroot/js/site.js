@@ -126,6 +126,9 @@ Galletix.Site.fill = function (map, item) {
             input.prop('checked', !!value);
         } else {
             input.val(value === null || value === undefined ? '' : String(value));
+            if (input.is('select') && input.val() === null) {
+                input.prop('selectedIndex', 0);
+            }
         }
     });
 };

@@ -12,7 +12,7 @@ namespace Galletix.Entities.Request
 
     public class RequestDetailStoreInventoryForReport
     {
-        public int StoreId { get; set; }
+        public int? StoreId { get; set; }
     }
 
     public class RequestUpdateStockForAdmin
@@ -24,7 +24,6 @@ namespace Galletix.Entities.Request
     public class RequestOrderWholesaleByAdmin : RequestPagination
     {
         public int? StoreId { get; set; }
-        public string Status { get; set; }
     }
 
     public class RequestOrderWholesaleDetailByOrderWholesaleId : RequestPagination
@@ -39,7 +38,6 @@ namespace Galletix.Entities.Request
 
     public class RequestAvailableBalanceForAdmin : RequestPagination
     {
-        public int? StoreId { get; set; }
     }
 
     public class RequestUpdateAvailableBalance
