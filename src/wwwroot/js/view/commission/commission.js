@@ -1,0 +1,48 @@
+ns('Galletix.Site.Commission.Index');
+Galletix.Site.Commission.Index.Controller = function () {
+    var site = Galletix.Site;
+    var actions = Galletix.Site.Commission.Actions;
+    var form = { hdnCommissionId: 'CommissionId', txtNames: 'Names', txtAmount: 'Amount', slcStatus: 'Status' };
+    var modal = function () { return bootstrap.Modal.getOrCreateInstance('#modalCommission'); };
+    var period = function () { return { ComissionPeriodId: $('#slcPeriod').val() }; };
+
+    var grid = new site.Grid({
+        url: actions.GetUserCommissionForAdmin, tbody: '#tbodyCommission', pager: '#pagination', header: 'th.order',
+        filter: function () { return { ComissionPeriodId: $('#slcPeriod').val(), UserId: $('#txtUserId').val() || null }; },
+        row: function (item) {
+            return '<tr><td><button type="button" class="btn btn-primary btn-sm btn-edit" data-id="' + item.commissionId + '">Editar</button></td>'
+                + site.cells(item, ['commissionId', 'userId', 'names', 'amount', 'status']) + '</tr>';
+        }
+    });
+
+    this.Initialize = function () {
+        site.post(actions.GetComissionPeriodForComission, {}, function (items) {
+            site.fillSelect('#slcPeriod', items, 'comissionPeriodId', 'name');
+            grid.load(1);
+        });
+        $('#slcPeriod').on('change', function () { grid.load(1); });
+        $('#btnSearch').on('click', function () { grid.load(1); });
+        $('.btn-recalculation').on('click', function () {
+            var name = $(this).text();
+            site.post(actions[$(this).data('action')], period(), function (done) {
+                alert(name + ': ' + (done ? 'completado.' : 'no se realizó.'));
+            });
+        });
+        $('.btn-report').on('click', function () {
+            var file = $(this).data('file');
+            site.post(actions[$(this).data('action')], period(), function (data) { site.download(data, file); });
+        });
+        $('#tbodyCommission').on('click', '.btn-edit', function () {
+            site.post(actions.GetDetailCommissionByCommissionId, { CommissionId: $(this).data('id') }, function (commission) {
+                site.fill(form, commission);
+                modal().show();
+            });
+        });
+        $('#btnSaveModal').on('click', function () {
+            site.post(actions.UpdateCommissionUserByCommissionId, site.read(form), function () {
+                modal().hide();
+                grid.load();
+            });
+        });
+    };
+};
