@@ -10,14 +10,15 @@ function ns(namespace) {
 
 ns('Galletix.Site');
 
-// Posts data as JSON and hands the data of a successful answer to done; a failure is told.
-Galletix.Site.post = function (url, data, done) {
+// Posts data as JSON and hands the data of a successful answer to done; a failure is told, with
+// the page's own message where it gives one.
+Galletix.Site.post = function (url, data, done, failMessage) {
     return $.ajax({ url: url, type: 'POST', contentType: 'application/json', data: JSON.stringify(data || {}) })
         .done(function (result) {
             if (result.isSuccess) {
                 done(result.data);
             } else {
-                alert('No se pudo completar la operación.');
+                alert(failMessage || 'No se pudo completar la operación.');
             }
         })
         .fail(function () { alert('No se pudo conectar con el servidor.'); });
