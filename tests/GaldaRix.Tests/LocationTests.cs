@@ -22,13 +22,15 @@ namespace GaldaRix.Tests
         }
 
         [Fact]
-        public async Task DepartmentsAndTheProvincesOfOne()
+        public async Task EachLocationSelectFollowsTheOneBefore()
         {
             var departments = await Post("/Location/GetDepartmentForAdmin");
             Assert.Equal(new[] { "Lima", "Arequipa", "La Libertad" }, departments.EnumerateArray().Select(d => d.GetProperty("name").GetString()));
 
             var provinces = await Post("/Location/GetProvinceForAdmin", new { DepartmentId = 1 });
             Assert.Equal(new[] { "Lima", "Barranca" }, provinces.EnumerateArray().Select(p => p.GetProperty("name").GetString()));
+
+            Assert.Equal(new[] { "Cayma", "Yanahuara" }, Values(await Post("/Location/GetDistrictForAdmin", new { ProvinceId = 3 }), "name"));
         }
     }
 }
