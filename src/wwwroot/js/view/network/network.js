@@ -1,0 +1,28 @@
+ns('Galletix.Site.Network.Index');
+Galletix.Site.Network.Index.Controller = function () {
+    var site = Galletix.Site;
+    var actions = Galletix.Site.Network.Actions;
+
+    var grid = new site.Grid({
+        url: actions.GetUserNetworkForAdmin, tbody: '#tbodyNetwork', pager: '#pagination', header: 'th.order',
+        filter: function () { return { NetworkPeriodId: $('#slcPeriod').val(), Names: $('#txtNames').val() || null }; },
+        row: function (item) {
+            return '<tr>' + site.cells(item, ['userId', 'names', 'patronId', 'level', 'range', 'personalPoints', 'groupPoints']) + '</tr>';
+        }
+    });
+
+    this.Initialize = function () {
+        site.post(actions.GetNetworkPeriodForMLM, {}, function (items) {
+            site.fillSelect('#slcPeriod', items, 'networkPeriodId', 'name');
+            grid.load(1);
+        });
+        $('#slcPeriod').on('change', function () { grid.load(1); });
+        $('#btnSearch').on('click', function () { grid.load(1); });
+        $('.btn-recalculation').on('click', function () {
+            var name = $(this).text();
+            site.post(actions[$(this).data('action')], { NetworkPeriodId: $('#slcPeriod').val() }, function (done) {
+                alert(name + ': ' + (done ? 'completado.' : 'no se realizó.'));
+            });
+        });
+    };
+};
