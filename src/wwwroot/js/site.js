@@ -99,6 +99,45 @@ Galletix.Site.Grid = function (options) {
     });
 };
 
+// A modal form over a grid: New empties it, a row's Edit fills it from the detail action, Save posts
+// it to the update action when it holds an id and to the save action otherwise.
+Galletix.Site.Editor = function (options) {
+    var site = Galletix.Site;
+    var modal = function () { return bootstrap.Modal.getOrCreateInstance(options.modal); };
+    $(options.newButton).on('click', function () {
+        site.fill(options.form, {});
+        modal().show();
+    });
+    $(options.tbody).on('click', '.btn-edit', function () {
+        var request = {};
+        request[options.form[options.idInput]] = $(this).data('id');
+        site.post(options.detail, request, function (item) {
+            site.fill(options.form, item);
+            modal().show();
+        });
+    });
+    $(options.saveButton).on('click', function () {
+        site.post($('#' + options.idInput).val() ? options.update : options.save, site.read(options.form), function () {
+            modal().hide();
+            options.grid.load();
+        });
+    });
+};
+
+// Runs a period's action (a recalculation, an insert) for the period chosen in the select and
+// tells whether it was done.
+Galletix.Site.periodAction = function (url, select, field, name) {
+    if (!$(select).val()) {
+        alert('Seleccione un periodo.');
+        return;
+    }
+    var request = {};
+    request[field] = $(select).val();
+    Galletix.Site.post(url, request, function (done) {
+        alert(name + ': ' + (done ? 'completado.' : 'no se realizó.'));
+    });
+};
+
 Galletix.Site.fillSelect = function (select, items, valueField, textField, emptyText) {
     var options = emptyText === undefined ? [] : ['<option value="">' + Galletix.Site.text(emptyText) + '</option>'];
     $.each(items, function (i, item) {

@@ -3,7 +3,6 @@ Galletix.Site.Commission.Index.Controller = function () {
     var site = Galletix.Site;
     var actions = Galletix.Site.Commission.Actions;
     var form = { hdnCommissionId: 'CommissionId', txtNames: 'Names', txtAmount: 'Amount', slcStatus: 'Status' };
-    var modal = function () { return bootstrap.Modal.getOrCreateInstance('#modalCommission'); };
     var period = function () { return { ComissionPeriodId: $('#slcPeriod').val() }; };
 
     var grid = new site.Grid({
@@ -23,26 +22,15 @@ Galletix.Site.Commission.Index.Controller = function () {
         $('#slcPeriod').on('change', function () { grid.load(1); });
         $('#btnSearch').on('click', function () { grid.load(1); });
         $('.btn-recalculation').on('click', function () {
-            var name = $(this).text();
-            site.post(actions[$(this).data('action')], period(), function (done) {
-                alert(name + ': ' + (done ? 'completado.' : 'no se realizó.'));
-            });
+            site.periodAction(actions[$(this).data('action')], '#slcPeriod', 'ComissionPeriodId', $(this).text());
         });
         $('.btn-report').on('click', function () {
             var file = $(this).data('file');
             site.post(actions[$(this).data('action')], period(), function (data) { site.download(data, file); });
         });
-        $('#tbodyCommission').on('click', '.btn-edit', function () {
-            site.post(actions.GetDetailCommissionByCommissionId, { CommissionId: $(this).data('id') }, function (commission) {
-                site.fill(form, commission);
-                modal().show();
-            });
-        });
-        $('#btnSaveModal').on('click', function () {
-            site.post(actions.UpdateCommissionUserByCommissionId, site.read(form), function () {
-                modal().hide();
-                grid.load();
-            });
+        new site.Editor({
+            modal: '#modalCommission', form: form, idInput: 'hdnCommissionId', tbody: '#tbodyCommission', grid: grid, saveButton: '#btnSaveModal',
+            detail: actions.GetDetailCommissionByCommissionId, update: actions.UpdateCommissionUserByCommissionId
         });
     };
 };

@@ -4,7 +4,6 @@ Galletix.Site.MovementOfCommittees.Index.Controller = function () {
     var actions = Galletix.Site.MovementOfCommittees.Actions;
     var form = { hdnMovementId: 'MovementOfCommitteesId', txtUserId: 'UserId', slcPeriod: 'ComissionPeriodId', txtAmount: 'Amount', txtDescription: 'Description' };
     var filter = { txtUserIdFilter: 'UserId', slcPeriodFilter: 'ComissionPeriodId' };
-    var modal = function () { return bootstrap.Modal.getOrCreateInstance('#modalMovement'); };
 
     var grid = new site.Grid({
         url: actions.GetMovements, tbody: '#tbodyMovement', pager: '#pagination', header: 'th.order',
@@ -21,30 +20,12 @@ Galletix.Site.MovementOfCommittees.Index.Controller = function () {
             site.fillSelect('#slcPeriod', items, 'comissionPeriodId', 'name');
         });
         $('#btnSearch').on('click', function () { grid.load(1); });
-        $('#btnNew').on('click', function () {
-            site.fill(form, {});
-            modal().show();
-        });
-        $('#tbodyMovement').on('click', '.btn-edit', function () {
-            site.post(actions.GetDetail, { MovementOfCommitteesId: $(this).data('id') }, function (movement) {
-                site.fill(form, movement);
-                modal().show();
-            });
-        });
-        $('#btnSaveModal').on('click', function () {
-            site.post($('#hdnMovementId').val() ? actions.Update : actions.Save, site.read(form), function () {
-                modal().hide();
-                grid.load();
-            });
+        new site.Editor({
+            modal: '#modalMovement', form: form, idInput: 'hdnMovementId', tbody: '#tbodyMovement', grid: grid, newButton: '#btnNew',
+            saveButton: '#btnSaveModal', detail: actions.GetDetail, save: actions.Save, update: actions.Update
         });
         $('#btnInsertToBeReceived').on('click', function () {
-            if (!$('#slcPeriodFilter').val()) {
-                alert('Seleccione un periodo.');
-                return;
-            }
-            site.post(actions.InsertToBeReceived, { ComissionPeriodId: $('#slcPeriodFilter').val() }, function (done) {
-                alert(done ? 'Comisión por cobrar insertada.' : 'No se insertó la comisión por cobrar.');
-            });
+            site.periodAction(actions.InsertToBeReceived, '#slcPeriodFilter', 'ComissionPeriodId', $(this).text());
         });
         $('#btnReport').on('click', function () {
             site.post(actions.Report, site.read(filter), function (data) { site.download(data, 'MovimientosComision.csv'); });

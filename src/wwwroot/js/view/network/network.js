@@ -19,10 +19,7 @@ Galletix.Site.Network.Index.Controller = function () {
         $('#slcPeriod').on('change', function () { grid.load(1); });
         $('#btnSearch').on('click', function () { grid.load(1); });
         $('.btn-recalculation').on('click', function () {
-            var name = $(this).text();
-            site.post(actions[$(this).data('action')], { NetworkPeriodId: $('#slcPeriod').val() }, function (done) {
-                alert(name + ': ' + (done ? 'completado.' : 'no se realizó.'));
-            });
+            site.periodAction(actions[$(this).data('action')], '#slcPeriod', 'NetworkPeriodId', $(this).text());
         });
     };
 };

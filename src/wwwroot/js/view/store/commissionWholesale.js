@@ -3,7 +3,6 @@ Galletix.Site.CommissionWholesale.Index.Controller = function () {
     var site = Galletix.Site;
     var actions = Galletix.Site.CommissionWholesale.Actions;
     var form = { hdnMovementId: 'MovementOfCommitteesWholesaleId', slcStore: 'StoreId', slcPeriod: 'ComissionPeriodId', txtAmount: 'Amount', txtDescription: 'Description' };
-    var modal = function () { return bootstrap.Modal.getOrCreateInstance('#modalMovement'); };
 
     var grid = new site.Grid({
         url: actions.GetMovements, tbody: '#tbodyMovement', pager: '#pagination', header: 'th.order',
@@ -21,31 +20,12 @@ Galletix.Site.CommissionWholesale.Index.Controller = function () {
             site.fillSelect('#slcPeriod', items, 'comissionPeriodId', 'name');
         });
         $('#btnSearch').on('click', function () { grid.load(1); });
-        $('#btnNew').on('click', function () {
-            site.fill(form, {});
-            modal().show();
-        });
-        $('#tbodyMovement').on('click', '.btn-edit', function () {
-            site.post(actions.GetDetail, { MovementOfCommitteesWholesaleId: $(this).data('id') }, function (movement) {
-                site.fill(form, movement);
-                modal().show();
-            });
-        });
-        $('#btnSaveModal').on('click', function () {
-            site.post($('#hdnMovementId').val() ? actions.Update : actions.Save, site.read(form), function () {
-                modal().hide();
-                grid.load();
-            });
+        new site.Editor({
+            modal: '#modalMovement', form: form, idInput: 'hdnMovementId', tbody: '#tbodyMovement', grid: grid, newButton: '#btnNew',
+            saveButton: '#btnSaveModal', detail: actions.GetDetail, save: actions.Save, update: actions.Update
         });
         $('#btnInsertToBeReceived').on('click', function () {
-            var period = $('#slcPeriodFilter').val();
-            if (!period) {
-                alert('Seleccione un periodo.');
-                return;
-            }
-            site.post(actions.InsertToBeReceived, { ComissionPeriodId: period }, function (done) {
-                alert(done ? 'Comisión por cobrar insertada.' : 'No se insertó la comisión por cobrar.');
-            });
+            site.periodAction(actions.InsertToBeReceived, '#slcPeriodFilter', 'ComissionPeriodId', $(this).text());
         });
         grid.load(1);
     };
