@@ -152,11 +152,10 @@ namespace GalletixApi
                 case "list":
                     var list = Order(Filter(rows, body), route[1], body);
                     int size = Math.Max(1, (int?)body["PageSize"] ?? 10), page = Math.Max(1, (int?)body["Page"] ?? 1);
-                    return new { Items = list.Skip((page - 1) * size).Take(size), TotalPages = (list.Count + size - 1) / size };
+                    return new { Items = list.Skip((page - 1) * size).Take(size).ToList(), TotalPages = (list.Count + size - 1) / size };
                 case "report":
-                    var selected = option == null ? Filter(rows, body)
-                        : rows.Where(r => Filter(_store[option], body).Any(p => Same(p[key], r[key]))).ToList();
-                    return Csv(selected);
+                    var parents = option == null ? null : Filter(_store[option], body);
+                    return Csv(parents == null ? Filter(rows, body) : rows.Where(r => parents.Any(p => Same(p[key], r[key]))).ToList());
                 case "save":
                     found = new JsonObject();
                     foreach (var field in rows.FirstOrDefault() ?? new JsonObject()) found[field.Key] = null;
