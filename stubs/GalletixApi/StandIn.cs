@@ -150,7 +150,7 @@ namespace GalletixApi
                 case "get":
                     return found;
                 case "list":
-                    var list = Order(Filter(rows, body), route[1], body);
+                    var list = Order(Filter(rows, body), rows.FirstOrDefault(), body);
                     int size = Math.Max(1, (int?)body["PageSize"] ?? 10), page = Math.Max(1, (int?)body["Page"] ?? 1);
                     return new { Items = list.Skip((page - 1) * size).Take(size).ToList(), TotalPages = (list.Count + size - 1) / size };
                 case "report":
@@ -161,9 +161,11 @@ namespace GalletixApi
                     foreach (var field in rows.FirstOrDefault() ?? new JsonObject()) found[field.Key] = null;
                     found[key] = rows.Select(r => (int?)r[key] ?? 0).DefaultIfEmpty().Max() + 1;
                     rows.Add(found);
-                    return Shape(Change(found, body, key, true), option, found);
+                    Change(found, body, key, true);
+                    return Shape(true, option, found);
                 case "update":
-                    return Shape(found != null && Change(found, body, key, false), option, found);
+                    if (found != null) Change(found, body, key, false);
+                    return Shape(found != null, option, found);
                 case "set":
                     var pair = option.Split('=');
                     if (found != null) found[pair[0]] = pair[1];
@@ -177,11 +179,11 @@ namespace GalletixApi
         /// Copies the request's fields into the record (on update only those it has, never null)
         /// and fills each name field from the record its id points to (StoreId gives Store).
         /// </summary>
-        private static bool Change(JsonObject record, JsonObject body, string key, bool adding)
+        private static void Change(JsonObject record, JsonObject body, string key, bool adding)
         {
             foreach (var field in body.Where(f => f.Key != key && f.Value != null && !PagingFields.Contains(f.Key)))
             {
-                string name = record.Select(r => r.Key).FirstOrDefault(k => k.Equals(field.Key, StringComparison.OrdinalIgnoreCase));
+                string name = FieldName(record, field.Key);
                 if (name != null || adding) record[name ?? field.Key] = field.Value.DeepClone();
             }
             foreach (var id in record.Where(f => f.Key != key && f.Key.EndsWith("Id")).ToList())
@@ -192,7 +194,6 @@ namespace GalletixApi
                     record[collection] = others.FirstOrDefault(o => Same(o[id.Key], id.Value))?["Name"]?.DeepClone();
                 }
             }
-            return true;
         }
 
         private static object Shape(bool done, string option, JsonObject record)
@@ -208,8 +209,8 @@ namespace GalletixApi
             DateTime? from = ParseDate(body["StartDate"]), to = ParseDate(body["EndDate"]);
             var filters = body.Where(f => !PagingFields.Contains(f.Key) && f.Value != null && f.Value.ToString() != "").ToList();
             return rows.Where(r =>
-                filters.All(f => !TryField(r, f.Key, out var value) || (value is JsonValue v && v.TryGetValue(out string text)
-                    ? text.Contains(f.Value.ToString(), StringComparison.OrdinalIgnoreCase) : Same(value, f.Value)))
+                filters.All(f => FieldName(r, f.Key) is not string name || (r[name] is JsonValue v && v.TryGetValue(out string text)
+                    ? text.Contains(f.Value.ToString(), StringComparison.OrdinalIgnoreCase) : Same(r[name], f.Value)))
                 && (from == null || ParseDate(r["RegistrationDate"]) >= from)
                 && (to == null || ParseDate(r["RegistrationDate"]) <= to)).ToList();
         }
@@ -218,10 +219,9 @@ namespace GalletixApi
         /// OrderColumn N orders by the Nth field of the collection's records, as the page's
         /// table shows them.
         /// </summary>
-        private static List<JsonObject> Order(List<JsonObject> rows, string collection, JsonObject body)
+        private static List<JsonObject> Order(List<JsonObject> rows, JsonObject template, JsonObject body)
         {
             int column = (int?)body["OrderColumn"] ?? 0;
-            var template = _store[collection].FirstOrDefault() ?? rows.FirstOrDefault();
             if (column < 1 || template == null || column > template.Count) return rows;
             string field = template.ElementAt(column - 1).Key;
             var ordered = rows.OrderBy(r => r[field], Comparer<JsonNode>.Create(Compare)).ToList();
@@ -274,11 +274,12 @@ namespace GalletixApi
             return body;
         }
 
-        private static bool TryField(JsonObject record, string name, out JsonNode value)
+        /// <summary>
+        /// The record's own spelling of a field name, or null where it has no such field.
+        /// </summary>
+        private static string FieldName(JsonObject record, string name)
         {
-            var field = record.FirstOrDefault(f => f.Key.Equals(name, StringComparison.OrdinalIgnoreCase));
-            value = field.Value;
-            return field.Key != null;
+            return record.Select(f => f.Key).FirstOrDefault(k => k.Equals(name, StringComparison.OrdinalIgnoreCase));
         }
 
         private static bool Same(JsonNode a, JsonNode b)
