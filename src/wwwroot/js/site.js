@@ -10,10 +10,10 @@ function ns(namespace) {
 
 ns('Galletix.Site');
 
-// Posts data as JSON and hands the data of a successful answer to done; a failure is told, with
-// the page's own message where it gives one.
-Galletix.Site.post = function (url, data, done, failMessage) {
-    return $.ajax({ url: url, type: 'POST', contentType: 'application/json', data: JSON.stringify(data || {}) })
+// Sends a request and hands the data of a successful answer to done; a failure is told, with the
+// page's own message where it gives one.
+Galletix.Site.send = function (settings, done, failMessage) {
+    return $.ajax($.extend({ type: 'POST' }, settings))
         .done(function (result) {
             if (result.isSuccess) {
                 done(result.data);
@@ -24,17 +24,20 @@ Galletix.Site.post = function (url, data, done, failMessage) {
         .fail(function () { alert('No se pudo conectar con el servidor.'); });
 };
 
-// Posts a form (with its file) as multipart, as the controllers that upload read it.
+Galletix.Site.post = function (url, data, done, failMessage) {
+    return Galletix.Site.send({ url: url, contentType: 'application/json', data: JSON.stringify(data || {}) }, done, failMessage);
+};
+
+// Posts a form (with its file) as multipart, as the controllers that upload read it; done runs
+// only when the form was saved.
 Galletix.Site.postForm = function (url, form, done) {
-    return $.ajax({ url: url, type: 'POST', data: new FormData(form), processData: false, contentType: false })
-        .done(function (result) {
-            if (result.isSuccess && result.data) {
-                done(result.data);
-            } else {
-                alert('No se pudo guardar.');
-            }
-        })
-        .fail(function () { alert('No se pudo conectar con el servidor.'); });
+    return Galletix.Site.send({ url: url, data: new FormData(form), processData: false, contentType: false }, function (saved) {
+        if (saved) {
+            done(saved);
+        } else {
+            alert('No se pudo guardar.');
+        }
+    }, 'No se pudo guardar.');
 };
 
 Galletix.Site.text = function (value) {
@@ -48,13 +51,19 @@ Galletix.Site.cells = function (item, fields) {
     }).join('');
 };
 
-Galletix.Site.link = function (fileName) {
-    return fileName ? '<a href="' + Galletix.Site.FilesUrl + encodeURIComponent(fileName) + '" target="_blank">' + Galletix.Site.text(fileName) + '</a>' : '';
+// The address of a file the backend stored.
+Galletix.Site.fileUrl = function (fileName) {
+    return fileName ? Galletix.Site.FilesUrl + encodeURIComponent(fileName) : '';
 };
 
-Galletix.Site.buttons = function (id) {
-    return '<td><button type="button" class="btn btn-primary btn-sm me-1 btn-edit" data-id="' + id + '">Editar</button>'
-        + '<button type="button" class="btn btn-danger btn-sm btn-delete" data-id="' + id + '">Eliminar</button></td>';
+Galletix.Site.link = function (fileName) {
+    return fileName ? '<a href="' + Galletix.Site.fileUrl(fileName) + '" target="_blank">' + Galletix.Site.text(fileName) + '</a>' : '';
+};
+
+// The first cell of a row: its edit button, and its delete button where the page deletes.
+Galletix.Site.buttons = function (id, withDelete) {
+    return '<td class="text-nowrap"><button type="button" class="btn btn-primary btn-sm me-1 btn-edit" data-id="' + id + '">Editar</button>'
+        + (withDelete ? '<button type="button" class="btn btn-danger btn-sm btn-delete" data-id="' + id + '">Eliminar</button>' : '') + '</td>';
 };
 
 // Fills the pager list with previous, the page numbers and next; a click loads that page.

@@ -9,7 +9,7 @@ Galletix.Site.Commission.Index.Controller = function () {
         url: actions.GetUserCommissionForAdmin, tbody: '#tbodyCommission', pager: '#pagination', header: 'th.order',
         filter: function () { return { ComissionPeriodId: $('#slcPeriod').val(), UserId: $('#txtUserId').val() || null }; },
         row: function (item) {
-            return '<tr><td><button type="button" class="btn btn-primary btn-sm btn-edit" data-id="' + item.commissionId + '">Editar</button></td>'
+            return '<tr>' + site.buttons(item.commissionId)
                 + site.cells(item, ['commissionId', 'userId', 'names', 'amount', 'status']) + '</tr>';
         }
     });

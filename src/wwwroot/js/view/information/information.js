@@ -10,7 +10,7 @@ Galletix.Site.Information.Index.Controller = function () {
         url: actions.GetInformationFilesForAdmin, tbody: '#tbodyInformation', pager: '#pagination', header: 'th.order',
         filter: function () { return site.read(filter); },
         row: function (item) {
-            return '<tr>' + site.buttons(item.informationFilesId) + site.cells(item, ['informationFilesId', 'title', 'description', 'fileType'])
+            return '<tr>' + site.buttons(item.informationFilesId, true) + site.cells(item, ['informationFilesId', 'title', 'description', 'fileType'])
                 + '<td>' + site.link(item.fileName) + '</td></tr>';
         }
     });

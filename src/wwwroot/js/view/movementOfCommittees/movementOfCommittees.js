@@ -9,7 +9,7 @@ Galletix.Site.MovementOfCommittees.Index.Controller = function () {
         url: actions.GetMovements, tbody: '#tbodyMovement', pager: '#pagination', header: 'th.order',
         filter: function () { return site.read(filter); },
         row: function (item) {
-            return '<tr><td><button type="button" class="btn btn-primary btn-sm btn-edit" data-id="' + item.movementOfCommitteesId + '">Editar</button></td>'
+            return '<tr>' + site.buttons(item.movementOfCommitteesId)
                 + site.cells(item, ['movementOfCommitteesId', 'userId', 'comissionPeriod', 'amount', 'description']) + '</tr>';
         }
     });

@@ -4,22 +4,21 @@ Galletix.Site.Product.Index.Controller = function () {
     var actions = Galletix.Site.Product.Actions;
     var form = { hdnProductId: 'ProductId', txtName: 'Name', txtDescription: 'Description', txtPrice: 'Price', txtPoints: 'Points', hdnImageName: 'ImageName', hdnOldImageName: 'ImageName' };
     var modal = function () { return bootstrap.Modal.getOrCreateInstance('#modalProduct'); };
-    var image = function (name) { return name ? site.FilesUrl + encodeURIComponent(name) : ''; };
 
     var grid = new site.Grid({
         url: actions.GetProductForAdmin, tbody: '#tbodyProduct', pager: '#pagination', header: 'th.order',
         filter: function () { return { Name: $('#txtNameFilter').val() || null }; },
         row: function (item) {
-            return '<tr><td><button type="button" class="btn btn-primary btn-sm btn-edit" data-id="' + item.productId + '">Editar</button></td>'
+            return '<tr>' + site.buttons(item.productId)
                 + site.cells(item, ['productId', 'name', 'description', 'price', 'points'])
-                + '<td><img src="' + image(item.imageName) + '" width="40" alt="' + site.text(item.imageName) + '"></td></tr>';
+                + '<td><img src="' + site.fileUrl(item.imageName) + '" width="40" alt="' + site.text(item.imageName) + '"></td></tr>';
         }
     });
 
     var open = function (product) {
         $('#frmProduct')[0].reset();
         site.fill(form, product);
-        $('#imgProduct').attr('src', image(product.imageName)).toggle(!!product.imageName);
+        $('#imgProduct').attr('src', site.fileUrl(product.imageName)).toggle(!!product.imageName);
         modal().show();
     };
 

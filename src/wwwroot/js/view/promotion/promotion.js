@@ -20,7 +20,7 @@ Galletix.Site.Promotion.Index.Controller = function () {
             var dates = $.map(['startDatePromotionEvaluation', 'endDatePromotionEvaluation', 'startDatePromotionRun', 'endDatePromotionRun'], function (field) {
                 return '<td>' + dateTime(item[field]) + '</td>';
             });
-            return '<tr>' + site.buttons(item.promotionAmountId) + site.cells({ id: item.promotionAmountId, active: item.active ? 'Sí' : 'No' }, ['id', 'active'])
+            return '<tr>' + site.buttons(item.promotionAmountId, true) + site.cells({ id: item.promotionAmountId, active: item.active ? 'Sí' : 'No' }, ['id', 'active'])
                 + site.cells(item, ['pointsEvaluated', 'quantity']) + dates.join('') + '</tr>';
         }
     });

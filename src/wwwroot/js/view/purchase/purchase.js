@@ -15,7 +15,7 @@ Galletix.Site.Purchase.Index.Controller = function () {
         url: actions.GetDataPurchase, tbody: '#tbodyPurchase', pager: '#pagination', header: 'th.order',
         filter: function () { return site.read(filter); },
         row: function (item) {
-            return '<tr>' + site.buttons(item.purchaseId) + site.cells(item, columns) + '<td>' + site.link(item.voucher) + '</td></tr>';
+            return '<tr>' + site.buttons(item.purchaseId, true) + site.cells(item, columns) + '<td>' + site.link(item.voucher) + '</td></tr>';
         }
     });
 
@@ -23,7 +23,7 @@ Galletix.Site.Purchase.Index.Controller = function () {
         url: actions.GetPurchaseDetailForAdmin, tbody: '#tbodyDetailPurchase', pager: '#paginationModal', header: 'th.orderDetail',
         filter: function () { return { PurchaseId: $('#txtPurchaseId').val() }; },
         row: function (item) {
-            return '<tr>' + site.cells(item, ['product']) + '<td><img src="' + site.FilesUrl + encodeURIComponent(item.image) + '" width="40"></td>'
+            return '<tr>' + site.cells(item, ['product']) + '<td><img src="' + site.fileUrl(item.image) + '" width="40"></td>'
                 + site.cells(item, ['quantity', 'netAmount', 'realPoints', 'promotionPoints']) + '</tr>';
         }
     });

@@ -8,7 +8,7 @@ Galletix.Site.CommissionWholesale.Index.Controller = function () {
         url: actions.GetMovements, tbody: '#tbodyMovement', pager: '#pagination', header: 'th.order',
         filter: function () { return { ComissionPeriodId: $('#slcPeriodFilter').val() || null }; },
         row: function (item) {
-            return '<tr><td><button type="button" class="btn btn-primary btn-sm btn-edit" data-id="' + item.movementOfCommitteesWholesaleId + '">Editar</button></td>'
+            return '<tr>' + site.buttons(item.movementOfCommitteesWholesaleId)
                 + site.cells(item, ['movementOfCommitteesWholesaleId', 'store', 'comissionPeriod', 'amount', 'description']) + '</tr>';
         }
     });

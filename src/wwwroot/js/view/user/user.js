@@ -14,7 +14,7 @@ Galletix.Site.User.Index.Controller = function () {
         url: actions.GetUserForAdmin, tbody: '#tbodyUser', pager: '#pagination', header: 'th.order',
         filter: function () { return site.read(filter); },
         row: function (item) {
-            return '<tr>' + site.buttons(item.userId) + site.cells(item, ['userId', 'userName', 'names', 'surnames', 'email', 'patronId', 'package', 'district', 'status']) + '</tr>';
+            return '<tr>' + site.buttons(item.userId, true) + site.cells(item, ['userId', 'userName', 'names', 'surnames', 'email', 'patronId', 'package', 'district', 'status']) + '</tr>';
         }
     });
 
