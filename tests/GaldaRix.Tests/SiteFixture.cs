@@ -48,10 +48,10 @@ namespace GaldaRix.Tests
             Client = fixture.Site.CreateClient();
         }
 
-        protected async Task<JsonElement> SignIn(string password = "Galletix2026")
+        protected async Task<JsonElement> SignIn()
         {
             _signedIn = true;
-            return await PostResult("/Login/Login", new { UserName = "admin", Password = password });
+            return await PostResult("/Login/Login", new { UserName = "admin", Password = "Galletix2026" });
         }
 
         /// <summary>
@@ -60,10 +60,7 @@ namespace GaldaRix.Tests
         /// </summary>
         protected async Task<JsonElement> Post(string path, object body = null)
         {
-            if (!_signedIn) await SignIn();
-            var result = await PostResult(path, body);
-            Assert.True(result.GetProperty("isSuccess").GetBoolean(), path);
-            return result.GetProperty("data");
+            return await Data(path, JsonContent.Create(body ?? new { }));
         }
 
         /// <summary>
@@ -71,7 +68,6 @@ namespace GaldaRix.Tests
         /// </summary>
         protected async Task<JsonElement> PostForm(string path, object fields, string fileName = null)
         {
-            if (!_signedIn) await SignIn();
             var form = new MultipartFormDataContent();
             foreach (var field in fields.GetType().GetProperties())
             {
@@ -83,10 +79,7 @@ namespace GaldaRix.Tests
                 file.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/octet-stream");
                 form.Add(file, "file", fileName);
             }
-            var response = await Client.PostAsync(path, form);
-            var result = JsonDocument.Parse(await response.Content.ReadAsStringAsync()).RootElement;
-            Assert.True(result.GetProperty("isSuccess").GetBoolean(), path);
-            return result.GetProperty("data");
+            return await Data(path, form);
         }
 
         /// <summary>
@@ -114,7 +107,20 @@ namespace GaldaRix.Tests
 
         protected async Task<JsonElement> PostResult(string path, object body = null)
         {
-            var response = await Client.PostAsJsonAsync(path, body ?? new { });
+            return await Send(path, JsonContent.Create(body ?? new { }));
+        }
+
+        private async Task<JsonElement> Data(string path, HttpContent content)
+        {
+            if (!_signedIn) await SignIn();
+            var result = await Send(path, content);
+            Assert.True(result.GetProperty("isSuccess").GetBoolean(), path);
+            return result.GetProperty("data");
+        }
+
+        private async Task<JsonElement> Send(string path, HttpContent content)
+        {
+            var response = await Client.PostAsync(path, content);
             return JsonDocument.Parse(await response.Content.ReadAsStringAsync()).RootElement;
         }
     }
