@@ -63,6 +63,17 @@ namespace GaldaRix.Tests
         }
 
         [Fact]
+        public async Task CompiledPagesFormsLeadToTheLoginPageThenTheDashboard()
+        {
+            Assert.Contains("action=\"/Admin\"", await Client.GetStringAsync("/Admin/PageLockScreen"));
+            Assert.EndsWith("/Login/PageLogin", (await Client.GetAsync("/Admin")).RequestMessage.RequestUri.AbsolutePath);
+
+            await SignIn();
+
+            Assert.Contains("Bienvenido, admin", await Client.GetStringAsync("/Admin"));
+        }
+
+        [Fact]
         public async Task ErrorPageShowsTheRequestId()
         {
             Assert.Contains("Request ID:", await Client.GetStringAsync("/Administrator/Error"));
