@@ -25,6 +25,11 @@ Galletix.Site.Promotion.Index.Controller = function () {
         }
     });
 
+    var fill = function (promotion) {
+        site.fill(form, promotion);
+        $('.bt-datepicker').datepicker('update');
+    };
+
     var save = function (updated) {
         if (updated) {
             modal().hide();
@@ -37,13 +42,13 @@ Galletix.Site.Promotion.Index.Controller = function () {
     this.Initialize = function () {
         $('.bt-datepicker').datepicker({ format: 'dd/mm/yyyy', autoclose: true });
         $('#btnNew').on('click', function () {
-            site.fill(form, {});
+            fill({});
             modal().show();
         });
         $('#tbodyPromotion').on('click', '.btn-edit', function () {
             var id = $(this).data('id');
             site.post(actions.GetDetailPromotionAmount45, { PromotionAmountId: id }, function (promotion) {
-                site.fill(form, promotion);
+                fill(promotion);
                 $('#hdnPromotionAmountId').val(id);
                 modal().show();
             });
