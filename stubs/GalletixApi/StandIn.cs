@@ -157,6 +157,7 @@ namespace GalletixApi
                     var parents = option == null ? null : Filter(_store[option], body);
                     return Csv(parents == null ? Filter(rows, body) : rows.Where(r => parents.Any(p => Same(p[key], r[key]))).ToList());
                 case "save":
+                    if (body.Count == 0) return Shape(false, option, null);
                     found = new JsonObject();
                     foreach (var field in rows.FirstOrDefault() ?? new JsonObject()) found[field.Key] = null;
                     found[key] = rows.Select(r => (int?)r[key] ?? 0).DefaultIfEmpty().Max() + 1;

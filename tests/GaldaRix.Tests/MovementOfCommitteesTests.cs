@@ -31,6 +31,15 @@ namespace GaldaRix.Tests
         }
 
         [Fact]
+        public async Task SaveWithoutAmountIsRefusedAndAddsNothing()
+        {
+            Assert.False((await Post("/MovementOfCommittees/SaveMovementOfCommitteesForAdmin", new { UserId = 106, ComissionPeriodId = 2, Amount = (decimal?)null, Description = "Sin monto" })).GetBoolean());
+
+            var list = await Post("/MovementOfCommittees/GetMovementOfCommitteesForAdmin", new { PageSize = 100 });
+            Assert.DoesNotContain("Sin monto", Values(list, "description"));
+        }
+
+        [Fact]
         public async Task CommissionToBeReceivedNeedsAnExistingPeriod()
         {
             Assert.True((await Post("/MovementOfCommittees/InsertComissionTobeReceived", new { ComissionPeriodId = 2 })).GetBoolean());

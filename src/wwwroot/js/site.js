@@ -28,16 +28,21 @@ Galletix.Site.post = function (url, data, done, failMessage) {
     return Galletix.Site.send({ url: url, contentType: 'application/json', data: JSON.stringify(data || {}) }, done, failMessage);
 };
 
-// Posts a form (with its file) as multipart, as the controllers that upload read it; done runs
-// only when the form was saved.
-Galletix.Site.postForm = function (url, form, done) {
-    return Galletix.Site.send({ url: url, data: new FormData(form), processData: false, contentType: false }, function (saved) {
+// Hands a save's answer to done when the backend saved, and tells a refused save.
+Galletix.Site.saved = function (done) {
+    return function (saved) {
         if (saved) {
             done(saved);
         } else {
             alert('No se pudo guardar.');
         }
-    }, 'No se pudo guardar.');
+    };
+};
+
+// Posts a form (with its file) as multipart, as the controllers that upload read it; done runs
+// only when the form was saved.
+Galletix.Site.postForm = function (url, form, done) {
+    return Galletix.Site.send({ url: url, data: new FormData(form), processData: false, contentType: false }, Galletix.Site.saved(done), 'No se pudo guardar.');
 };
 
 Galletix.Site.text = function (value) {
@@ -109,7 +114,7 @@ Galletix.Site.Grid = function (options) {
 };
 
 // A modal form over a grid: New empties it, a row's Edit fills it from the detail action, Save posts
-// it to the update action when it holds an id and to the save action otherwise.
+// it to the update action when it holds an id and to the save action otherwise, and closes it once saved.
 Galletix.Site.Editor = function (options) {
     var site = Galletix.Site;
     var modal = function () { return bootstrap.Modal.getOrCreateInstance(options.modal); };
@@ -126,10 +131,10 @@ Galletix.Site.Editor = function (options) {
         });
     });
     $(options.saveButton).on('click', function () {
-        site.post($('#' + options.idInput).val() ? options.update : options.save, site.read(options.form), function () {
+        site.post($('#' + options.idInput).val() ? options.update : options.save, site.read(options.form), site.saved(function () {
             modal().hide();
             options.grid.load();
-        });
+        }));
     });
 };
 

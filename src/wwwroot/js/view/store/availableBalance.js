@@ -14,7 +14,7 @@ Galletix.Site.AvailableBalance.Index.Controller = function () {
     this.Initialize = function () {
         $('#tbodyBalance').on('click', '.btn-balance', function () {
             var request = { AvailableBalanceId: $(this).data('id'), Balance: $(this).closest('tr').find('input').val() };
-            site.post(actions.UpdateAvailableBalance, request, function () { grid.load(); });
+            site.post(actions.UpdateAvailableBalance, request, site.saved(function () { grid.load(); }));
         });
         grid.load(1);
     };

@@ -43,10 +43,10 @@ Galletix.Site.User.Index.Controller = function () {
             }
         });
         $('#btnUpdateModal').on('click', function () {
-            site.post(actions.UpdateUserForAdmin, site.read(form), function () {
+            site.post(actions.UpdateUserForAdmin, site.read(form), site.saved(function () {
                 modal().hide();
                 grid.load();
-            });
+            }));
         });
         grid.load(1);
     };
