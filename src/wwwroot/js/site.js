@@ -85,7 +85,7 @@ Galletix.Site.pager = function (list, page, totalPages, load) {
 };
 
 // A table filled page by page from a list action: the filter, the order of the clicked column
-// (its value-hidden number) and the page go with each request.
+// (its value-hidden number) and the page go with each request; a page past the last shows the last.
 Galletix.Site.Grid = function (options) {
     var self = this;
     self.page = 1;
@@ -100,6 +100,10 @@ Galletix.Site.Grid = function (options) {
     self.load = function (page) {
         self.page = page || self.page;
         Galletix.Site.post(options.url, self.request(), function (data) {
+            if (self.page > data.totalPages && data.totalPages > 0) {
+                self.load(data.totalPages);
+                return;
+            }
             $(options.tbody).html($.map(data.items, options.row).join(''));
             Galletix.Site.pager(options.pager, self.page, data.totalPages, self.load);
         });
