@@ -155,7 +155,7 @@ namespace GalletixApi
                     return new { Items = list.Skip((page - 1) * size).Take(size).ToList(), TotalPages = (list.Count + size - 1) / size };
                 case "report":
                     var parents = option == null ? null : Filter(_store[option], body);
-                    return Csv(parents == null ? Filter(rows, body) : rows.Where(r => parents.Any(p => Same(p[key], r[key]))).ToList());
+                    return Csv(parents == null ? Filter(rows, body) : rows.SelectMany(r => parents.Where(p => Same(p[key], r[key])).Select(p => Join(r, p))).ToList());
                 case "save":
                     if (body.Count == 0) return Shape(false, option, null);
                     found = new JsonObject();
@@ -170,7 +170,7 @@ namespace GalletixApi
                 case "set":
                     var pair = option.Split('=');
                     if (found != null) found[pair[0]] = pair[1];
-                    return new { Status = found != null, Message = pair[1] };
+                    return new { Status = found != null, Message = found != null ? pair[1] : "No existe" };
                 default:
                     return Shape(found != null && rows.Remove(found), option, found);
             }
@@ -195,6 +195,16 @@ namespace GalletixApi
                     record[collection] = others.FirstOrDefault(o => Same(o[id.Key], id.Value))?["Name"]?.DeepClone();
                 }
             }
+        }
+
+        /// <summary>
+        /// A report row: the row's fields, then those of its parent row that it does not have.
+        /// </summary>
+        private static JsonObject Join(JsonObject row, JsonObject parent)
+        {
+            var joined = row.DeepClone().AsObject();
+            foreach (var field in parent.Where(f => !joined.ContainsKey(f.Key))) joined[field.Key] = field.Value?.DeepClone();
+            return joined;
         }
 
         private static object Shape(bool done, string option, JsonObject record)

@@ -50,6 +50,9 @@ namespace GaldaRix.Tests
             var network = CsvLines(await Post("/Commission/GetReportNetworkWithCommission", new { ComissionPeriodId = 1 }));
             Assert.StartsWith("UserId,Names,PatronId", network[0]);
             Assert.DoesNotContain(network, line => line.Contains("Pedro Castillo"));
+            Assert.EndsWith(",Amount,Status", network[0]);
+            Assert.Contains(network, line => line.Contains("\"Ana Torres\"") && line.Contains("\"103.5\""));
+            Assert.DoesNotContain(network, line => line.Contains("\"221\""));
         }
     }
 }
