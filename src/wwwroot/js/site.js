@@ -28,13 +28,14 @@ Galletix.Site.post = function (url, data, done, failMessage) {
     return Galletix.Site.send({ url: url, contentType: 'application/json', data: JSON.stringify(data || {}) }, done, failMessage);
 };
 
-// Hands a save's answer to done when the backend saved, and tells a refused save.
-Galletix.Site.saved = function (done) {
+// Hands a save's answer to done when the backend saved, and tells a refused save, with the page's
+// own message where it gives one.
+Galletix.Site.saved = function (done, refusedMessage) {
     return function (saved) {
         if (saved) {
             done(saved);
         } else {
-            alert('No se pudo guardar.');
+            alert(refusedMessage || 'No se pudo guardar.');
         }
     };
 };

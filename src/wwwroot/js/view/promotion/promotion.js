@@ -30,14 +30,10 @@ Galletix.Site.Promotion.Index.Controller = function () {
         $('.bt-datepicker').datepicker('update');
     };
 
-    var save = function (updated) {
-        if (updated) {
-            modal().hide();
-            grid.load();
-        } else {
-            alert('No se guardó la promoción.');
-        }
-    };
+    var save = site.saved(function () {
+        modal().hide();
+        grid.load();
+    }, 'No se guardó la promoción.');
 
     this.Initialize = function () {
         $('.bt-datepicker').datepicker({ format: 'dd/mm/yyyy', autoclose: true });
