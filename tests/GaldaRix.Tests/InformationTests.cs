@@ -28,6 +28,18 @@ namespace GaldaRix.Tests
         }
 
         [Fact]
+        public async Task FailedUploadIsRefusedAndSavesNoFile()
+        {
+            BreakSetting("ApiSettings:UrlSaveFileNameInformationFile");
+            await SignIn();
+
+            var answer = await Send("/Information/SaveInformationFile", Form(new { Title = "Manual 2027", Description = "Nuevo", FileTypeId = 2 }, "manual-2027.txt"));
+
+            Assert.False(answer.GetProperty("isSuccess").GetBoolean());
+            Assert.Equal(0, (await Post("/Information/GetInformationFilesForAdmin", new { Title = "Manual 2027" })).GetProperty("items").GetArrayLength());
+        }
+
+        [Fact]
         public async Task EditWithANewFileReplacesTheOld()
         {
             await PostForm("/Information/UpdateInformationFile", new { InformationFilesId = 1, Title = "Catálogo 2026", Description = "Precios", FileTypeId = 1, fileName = "catalogo-2026.txt", oldFileName = "catalogo-2026.txt" }, "catalogo.txt");

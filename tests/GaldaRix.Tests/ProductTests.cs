@@ -46,6 +46,20 @@ namespace GaldaRix.Tests
         }
 
         [Fact]
+        public async Task FailedImageUploadIsRefusedAndUpdatesNothing()
+        {
+            BreakSetting("ApiSettings:UrlSaveImageProduct");
+            await SignIn();
+
+            var answer = await Send("/Product/UpdateProduct", Form(new { ProductId = 1, Name = "Café Verde 250g", Description = "Café con extracto de ganoderma", Price = "50", Points = "20", imageName = "product-1.png", oldImageName = "product-1.png" }, "cafe.png"));
+
+            Assert.False(answer.GetProperty("isSuccess").GetBoolean());
+            var product = await Post("/Product/GetProductForEdit", new { ProductId = 1 });
+            Assert.Equal(45m, product.GetProperty("price").GetDecimal());
+            Assert.Equal(HttpStatusCode.OK, (await StoredFile("product-1.png")).StatusCode);
+        }
+
+        [Fact]
         public async Task UpdateWithoutAFileKeepsTheImage()
         {
             await PostForm("/Product/UpdateProduct", new { ProductId = 6, Name = "Proteína Plus", Description = "Proteína de arveja", Price = "120", Points = "55", imageName = "product-6.png", oldImageName = "product-6.png" });

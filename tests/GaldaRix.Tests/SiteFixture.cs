@@ -1,6 +1,7 @@
 using System.Net.Http.Json;
 using System.Text.Json;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Xunit;
 
@@ -39,7 +40,7 @@ namespace GaldaRix.Tests
     public abstract class SiteTest
     {
         protected readonly SiteFixture Fixture;
-        protected readonly HttpClient Client;
+        protected HttpClient Client;
         private bool _signedIn;
 
         protected SiteTest(SiteFixture fixture)
@@ -68,6 +69,11 @@ namespace GaldaRix.Tests
         /// </summary>
         protected async Task<JsonElement> PostForm(string path, object fields, string fileName = null)
         {
+            return await Data(path, Form(fields, fileName));
+        }
+
+        protected static MultipartFormDataContent Form(object fields, string fileName = null)
+        {
             var form = new MultipartFormDataContent();
             foreach (var field in fields.GetType().GetProperties())
             {
@@ -79,7 +85,22 @@ namespace GaldaRix.Tests
                 file.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/octet-stream");
                 form.Add(file, "file", fileName);
             }
-            return await Data(path, form);
+            return form;
+        }
+
+        /// <summary>
+        /// Goes on with a site whose setting names a route the stand-in does not serve, as a
+        /// failing backend call answers, signed out.
+        /// </summary>
+        protected void BreakSetting(string key)
+        {
+            Client = Fixture.Site.WithWebHostBuilder(site => site.UseSetting(key, Setting(key) + "Missing")).CreateClient();
+            _signedIn = false;
+        }
+
+        private string Setting(string key)
+        {
+            return ((Microsoft.Extensions.Configuration.IConfiguration)Fixture.Site.Services.GetService(typeof(Microsoft.Extensions.Configuration.IConfiguration)))[key];
         }
 
         /// <summary>
@@ -87,8 +108,7 @@ namespace GaldaRix.Tests
         /// </summary>
         protected async Task<HttpResponseMessage> StoredFile(string name)
         {
-            var settings = (Microsoft.Extensions.Configuration.IConfiguration)Fixture.Site.Services.GetService(typeof(Microsoft.Extensions.Configuration.IConfiguration));
-            return await new HttpClient().GetAsync(settings["ApiSettings:UrlFiles"] + name);
+            return await new HttpClient().GetAsync(Setting("ApiSettings:UrlFiles") + name);
         }
 
         /// <summary>
@@ -118,7 +138,7 @@ namespace GaldaRix.Tests
             return result.GetProperty("data");
         }
 
-        private async Task<JsonElement> Send(string path, HttpContent content)
+        protected async Task<JsonElement> Send(string path, HttpContent content)
         {
             var response = await Client.PostAsync(path, content);
             return JsonDocument.Parse(await response.Content.ReadAsStringAsync()).RootElement;

@@ -158,7 +158,7 @@ namespace GaldaRix.Controllers
             {
                 client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", appSettings.AuthToken);
 
-                var formData = new MultipartFormDataContent();
+                using var formData = new MultipartFormDataContent();
 
                 // Agregar propiedades del modelo al formData
                 var properties = request.GetType().GetProperties();
@@ -181,15 +181,18 @@ namespace GaldaRix.Controllers
                     formData.Add(fileContent);
                 }
 
-                var response = await client.PostAsync(appSettings.UrlSaveFileNameInformationFile, formData);
+                using var response = await client.PostAsync(appSettings.UrlSaveFileNameInformationFile, formData);
 
                 if (response.IsSuccessStatusCode)
                 {
                     var jsonString = await response.Content.ReadAsStringAsync();
                     var responseModel = Newtonsoft.Json.JsonConvert.DeserializeObject<ResponseModel<string>>(jsonString);
-                    return (responseModel != null) ? responseModel.data : "";
+                    if (!string.IsNullOrEmpty(responseModel?.data))
+                    {
+                        return responseModel.data;
+                    }
                 }
-                return "";
+                throw new HttpRequestException("The file upload did not answer a stored file name.");
             }
         }
 

@@ -140,7 +140,7 @@ namespace GaldaRix.Controllers
 
                 client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", appSettings.AuthToken);
 
-                MultipartFormDataContent form = new MultipartFormDataContent();
+                using MultipartFormDataContent form = new MultipartFormDataContent();
 
                 // Every public property becomes a form field under its own name, so renaming a
                 // request property changes the field name the backend receives. Null values go as
@@ -152,7 +152,7 @@ namespace GaldaRix.Controllers
                     form.Add(new StringContent(strValue), field.Name);
                 }
 
-                var result = await client.PostAsync(appSettings.UrlSaveProduct,
+                using var result = await client.PostAsync(appSettings.UrlSaveProduct,
                     form);
 
                 if (result.IsSuccessStatusCode)
@@ -185,7 +185,7 @@ namespace GaldaRix.Controllers
 
                 client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", appSettings.AuthToken);
 
-                MultipartFormDataContent form = new MultipartFormDataContent();
+                using MultipartFormDataContent form = new MultipartFormDataContent();
 
                 System.Reflection.PropertyInfo[] properties = requestProduct.GetType().GetProperties();
                 foreach (var field in properties)
@@ -194,7 +194,7 @@ namespace GaldaRix.Controllers
                     form.Add(new StringContent(strValue), field.Name);
                 }
 
-                var result = await client.PostAsync(appSettings.UrlUpdateProduct, 
+                using var result = await client.PostAsync(appSettings.UrlUpdateProduct, 
                     form);
 
                 if (result.IsSuccessStatusCode)
@@ -208,15 +208,15 @@ namespace GaldaRix.Controllers
         }
 
         /// <summary>
-        /// Uploads the image together with the old-name fields and returns the stored file name, or
-        /// an empty string when the upload fails or the reply cannot be read.
+        /// Uploads the image together with the old-name fields and returns the stored file name; it
+        /// throws when the upload fails or the reply names no file, so the product is not sent.
         /// </summary>
         private async Task<string> SaveProductImage(ApiSettings appSettings, RequestOldProductImage requestProduct, IFormFile file)
         {
             using (var client = new HttpClient())
             {
                 client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", appSettings.AuthToken);
-                MultipartFormDataContent form = new MultipartFormDataContent();
+                using MultipartFormDataContent form = new MultipartFormDataContent();
 
                 System.Reflection.PropertyInfo[] properties = requestProduct.GetType().GetProperties();
                 foreach (var field in properties)
@@ -240,22 +240,19 @@ namespace GaldaRix.Controllers
                     form.Add(streamContent);
                 }
 
-                var result = await client.PostAsync(appSettings.UrlSaveImageProduct,
+                using var result = await client.PostAsync(appSettings.UrlSaveImageProduct,
                     form);
 
                 if (result.IsSuccessStatusCode)
                 {
                     var resultado = await result.Content.ReadAsStringAsync();
                     ResponseModel<string>? data = JsonConvert.DeserializeObject<ResponseModel<string>>(resultado);
-                    // A reply with a null data field still returns null here, not an empty string.
-                    if (data != null)
+                    if (!string.IsNullOrEmpty(data?.data))
                     {
                         return data.data;
                     }
-                    return "";
-                    
                 }
-                return "";
+                throw new HttpRequestException("The image upload did not answer a stored file name.");
             }
         }
 
