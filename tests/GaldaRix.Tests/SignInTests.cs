@@ -89,6 +89,12 @@ namespace GaldaRix.Tests
             services.GetRequiredService<ILogger<SignInTests>>().LogInformation(line);
 
             Assert.Contains(line, File.ReadAllText(path));
+
+            using (var bareName = new GaldaRix.Logging.FileLoggerProvider("galdarix-test.log"))
+            {
+                bareName.CreateLogger("test").LogInformation(line);
+            }
+            Assert.Contains(line, File.ReadAllText("galdarix-test.log"));
         }
     }
 }

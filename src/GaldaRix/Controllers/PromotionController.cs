@@ -76,8 +76,8 @@ namespace GaldaRix.Controllers
 
         /// <summary>
         /// Splits each DateTime into a date part and a time part; for example 5 March 2024 14:30
-        /// becomes "05/03/2024" and "14:30". The format strings must match those used when parsing
-        /// in the Translate methods below.
+        /// becomes "05/03/2024" and "14:30". The format strings and the invariant culture must match
+        /// those used when parsing in the Translate methods below.
         /// </summary>
         private PromotionAmount45EditableDetail TranslatePromotionAmount45(PromotionAmount45Detail detail)
         {
@@ -86,14 +86,14 @@ namespace GaldaRix.Controllers
                 Active = detail.Active,
                 PointsEvaluated = detail.PointsEvaluated,
                 Quantity = detail.Quantity,
-                StartDatePromotionEvaluation = detail.StartDatePromotionEvaluation.ToString("dd/MM/yyyy"),
-                StartHourPromotionEvaluation = detail.StartDatePromotionEvaluation.ToString("HH:mm"),
-                EndDatePromotionEvaluation = detail.EndDatePromotionEvaluation.ToString("dd/MM/yyyy"),
-                EndHourPromotionEvaluation = detail.EndDatePromotionEvaluation.ToString("HH:mm"),
-                StartDatePromotionRun = detail.StartDatePromotionRun.ToString("dd/MM/yyyy"),
-                StartHourPromotionRun = detail.StartDatePromotionRun.ToString("HH:mm"),
-                EndDatePromotionRun = detail.EndDatePromotionRun.ToString("dd/MM/yyyy"),
-                EndHourPromotionRun = detail.EndDatePromotionRun.ToString("HH:mm"),
+                StartDatePromotionEvaluation = detail.StartDatePromotionEvaluation.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture),
+                StartHourPromotionEvaluation = detail.StartDatePromotionEvaluation.ToString("HH:mm", CultureInfo.InvariantCulture),
+                EndDatePromotionEvaluation = detail.EndDatePromotionEvaluation.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture),
+                EndHourPromotionEvaluation = detail.EndDatePromotionEvaluation.ToString("HH:mm", CultureInfo.InvariantCulture),
+                StartDatePromotionRun = detail.StartDatePromotionRun.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture),
+                StartHourPromotionRun = detail.StartDatePromotionRun.ToString("HH:mm", CultureInfo.InvariantCulture),
+                EndDatePromotionRun = detail.EndDatePromotionRun.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture),
+                EndHourPromotionRun = detail.EndDatePromotionRun.ToString("HH:mm", CultureInfo.InvariantCulture),
             };
         }
 

@@ -9,7 +9,7 @@ namespace GaldaRix.Logging
         public FileLoggerProvider(string path)
         {
             _path = path;
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
         }
 
         public ILogger CreateLogger(string categoryName)
