@@ -41,10 +41,10 @@ namespace GaldaRix.Controllers
             JsonResultModel<GetPromotionAmount45ForAdminPagination> actionResult = new JsonResultModel<GetPromotionAmount45ForAdminPagination>();
             try
             {
-                Task<GetPromotionAmount45ForAdminPagination> taskGetUserNetworkForAdmin = new PromotionBL().GetPromotionAmount45Admin(_appSettings, request);
+                Task<GetPromotionAmount45ForAdminPagination> taskGetPromotionAmount45Admin = new PromotionBL().GetPromotionAmount45Admin(_appSettings, request);
 
                 actionResult.IsSuccess = true;
-                actionResult.Data = taskGetUserNetworkForAdmin.Result;
+                actionResult.Data = taskGetPromotionAmount45Admin.Result;
             }
             catch (Exception ex)
             {

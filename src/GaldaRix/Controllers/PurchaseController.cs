@@ -248,10 +248,10 @@ namespace GaldaRix.Controllers
 
             try
             {
-                var resutl =  new PurchaseBL().DeletePurchase(_appSettings, requestDelete);
+                var result =  new PurchaseBL().DeletePurchase(_appSettings, requestDelete);
 
                 jsonResultModel.IsSuccess = true;
-                jsonResultModel.Data = resutl.Result;
+                jsonResultModel.Data = result.Result;
             }
             catch (Exception ex)
             {
