@@ -104,8 +104,6 @@ namespace GaldaRix.Controllers
 
         private async Task<bool> SaveInformationFile(ApiSettings appSettings, RequestInsertInformationFiles request, IFormFile file)
         {
-            using var HttpClient = new HttpClient();
-
             if (file != null && file.Length > 0)
             {
                 var requestNuevo = new RequestOldFileNameInformation() { oldFileName = "" };
@@ -138,8 +136,6 @@ namespace GaldaRix.Controllers
 
         private async Task<bool> UpdateInformationFile(ApiSettings appSettings, RequestUpdateInformationFiles request, IFormFile file)
         {
-            using var HttpClient = new HttpClient();
-
             if (file != null && file.Length > 0)
             {
                 var requestNuevo = new RequestOldFileNameInformation() { oldFileName = request.oldFileName };
