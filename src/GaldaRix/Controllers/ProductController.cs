@@ -229,13 +229,13 @@ namespace GaldaRix.Controllers
                 {
                     var streamContent = new StreamContent(file.OpenReadStream());
                     streamContent.Headers.ContentDisposition =
-                        new System.Net.Http.Headers.ContentDispositionHeaderValue("form-data")
+                        new ContentDispositionHeaderValue("form-data")
                         {
                             Name = "file",
                             FileName = file.FileName
                         };
                     streamContent.Headers.ContentType =
-                        new System.Net.Http.Headers.MediaTypeHeaderValue(file.ContentType);
+                        new MediaTypeHeaderValue(file.ContentType);
 
                     form.Add(streamContent);
                 }

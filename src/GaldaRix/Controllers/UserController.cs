@@ -133,7 +133,7 @@ namespace GaldaRix.Controllers
 
             try
             {
-                var result = new Galletix.Logic.UserBL().DeleteUser(_appSettings, requestUser);
+                var result = new UserBL().DeleteUser(_appSettings, requestUser);
 
                 jsonResultModel.IsSuccess = true;
                 jsonResultModel.Data = result.Result;
@@ -157,7 +157,7 @@ namespace GaldaRix.Controllers
 
             try
             {
-                var result = new Galletix.Logic.UserBL().GenerateUserReport(_appSettings);
+                var result = new UserBL().GenerateUserReport(_appSettings);
 
                 jsonResultModel.IsSuccess = true;
                 jsonResultModel.Data = result.Result;
