@@ -143,6 +143,18 @@ Galletix.Site.Editor = function (options) {
     });
 };
 
+// A row's Delete asks to confirm, then posts the row's id to the delete action and reloads the grid.
+Galletix.Site.deleteRows = function (tbody, url, field, name, grid) {
+    $(tbody).on('click', '.btn-delete', function () {
+        var id = $(this).data('id');
+        if (confirm('¿Eliminar ' + name + ' ' + id + '?')) {
+            var request = {};
+            request[field] = id;
+            Galletix.Site.post(url, request, function () { grid.load(); });
+        }
+    });
+};
+
 // Runs a period's action (a recalculation, an insert) for the period chosen in the select and
 // tells whether it was done.
 Galletix.Site.periodAction = function (url, select, field, name) {

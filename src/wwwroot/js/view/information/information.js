@@ -32,12 +32,7 @@ Galletix.Site.Information.Index.Controller = function () {
         $('#tbodyInformation').on('click', '.btn-edit', function () {
             site.post(actions.GetDetailInformationFilesForAdmin, { InformationFilesId: $(this).data('id') }, open);
         });
-        $('#tbodyInformation').on('click', '.btn-delete', function () {
-            var id = $(this).data('id');
-            if (confirm('¿Eliminar el archivo ' + id + '?')) {
-                site.post(actions.DeleteInformationFiles, { InformationFilesId: id }, function () { grid.load(); });
-            }
-        });
+        site.deleteRows('#tbodyInformation', actions.DeleteInformationFiles, 'InformationFilesId', 'el archivo', grid);
         $('#frmInformation').on('submit', function (event) {
             event.preventDefault();
             site.postForm($('#hdnInformationFilesId').val() ? actions.UpdateInformationFile : actions.SaveInformationFile, this, function () {

@@ -49,12 +49,7 @@ Galletix.Site.Promotion.Index.Controller = function () {
                 modal().show();
             });
         });
-        $('#tbodyPromotion').on('click', '.btn-delete', function () {
-            var id = $(this).data('id');
-            if (confirm('¿Eliminar la promoción ' + id + '?')) {
-                site.post(actions.DeletePromotionAmount45, { PromotionAmountId: id }, function () { grid.load(); });
-            }
-        });
+        site.deleteRows('#tbodyPromotion', actions.DeletePromotionAmount45, 'PromotionAmountId', 'la promoción', grid);
         $('#btnSaveModal').on('click', function () {
             var url = $('#hdnPromotionAmountId').val() ? actions.UpdatePromotionAmount45 : actions.InsertPromotionAmount45;
             site.post(url, site.read(form), save, 'Revise las fechas (dd/mm/aaaa) y las horas (HH:mm).');

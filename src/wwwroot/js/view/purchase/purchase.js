@@ -52,12 +52,7 @@ Galletix.Site.Purchase.Index.Controller = function () {
             grid.load(1);
         });
         $('#tbodyPurchase').on('click', '.btn-edit', function () { edit($(this).data('id')); });
-        $('#tbodyPurchase').on('click', '.btn-delete', function () {
-            var id = $(this).data('id');
-            if (confirm('¿Eliminar la compra ' + id + '?')) {
-                site.post(actions.DeletePurchase, { PurchaseId: id }, function () { grid.load(); });
-            }
-        });
+        site.deleteRows('#tbodyPurchase', actions.DeletePurchase, 'PurchaseId', 'la compra', grid);
         $('#btnUpdateModal').on('click', function () {
             site.post(actions.UpdatePurchseForAdmin, site.read(form), function (updated) {
                 if (updated) {

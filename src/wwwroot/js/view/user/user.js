@@ -36,12 +36,7 @@ Galletix.Site.User.Index.Controller = function () {
                 modal().show();
             });
         });
-        $('#tbodyUser').on('click', '.btn-delete', function () {
-            var id = $(this).data('id');
-            if (confirm('¿Eliminar el usuario ' + id + '?')) {
-                site.post(actions.DeleteUser, { UserId: id }, function () { grid.load(); });
-            }
-        });
+        site.deleteRows('#tbodyUser', actions.DeleteUser, 'UserId', 'el usuario', grid);
         $('#btnUpdateModal').on('click', function () {
             site.post(actions.UpdateUserForAdmin, site.read(form), site.saved(function () {
                 modal().hide();
